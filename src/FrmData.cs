@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -567,6 +568,278 @@ namespace RC_4H
             catch (Exception ex)
             {
 
+            }
+        }
+
+        private DataTable records;
+        private int drag_x;
+
+        public FrmData(DataTable records)
+        {
+            InitializeComponent();
+            this.records = records;
+        }
+
+        private void FrmData_Load(object sender, EventArgs e)
+        {
+            this.Text = Language.LNG_DataAnalysis;
+            rb1.Text = Language.LNG_Both;
+            rb2.Text = Language.LNG_Temperature;
+            rb3.Text = Language.LNG_Humidity;
+            rb1.Enabled = IsHumidityModel();
+            rb3.Enabled = IsHumidityModel();
+            dataGridView1.DataSource = records;
+            dataGridView1.Columns["time"].HeaderText = Language.LNG_Time;
+            dataGridView1.Columns["time"].DefaultCellStyle.Format = Class1.datetype + " " + Class1.timetype;
+            dataGridView1.Columns["time"].Width = 150;
+            dataGridView1.Columns["temp"].HeaderText = Language.LNG_Temperature + Class1.TemUnit;
+            dataGridView1.Columns["temp"].Width = 80;
+            dataGridView1.Columns["hum"].HeaderText = Language.LNG_Humidity + "%RH";
+            dataGridView1.Columns["hum"].Width = 80;
+            dataGridView1.Columns["hum"].DefaultCellStyle.Format = "0.0";
+            dataGridView1.Columns["hum"].Visible = IsHumidityModel();
+            pen_cir_NormalT = new Pen(Color.Green, 2);
+            pen_cir_NormalH = new Pen(Color.Blue, 2);
+            pen_cir_UplimitT = new Pen(Color.Red, 2);
+            pen_cir_DownlimitT = new Pen(Color.Magenta, 2);
+            pen_cir_UplimitH = new Pen(Color.Red, 2);
+            pen_cir_DownlimitH = new Pen(Color.Magenta, 2);
+            pen_wrong = new Pen(Color.Gray, 2);
+            pen_xuxian = new Pen(Color.LightGray);
+            XWidth = 100;
+            XScaleValue = 40;
+            // Checking a button fits the Y axis through rb_CheckedChanged.
+            FitTime();
+            rb2.Checked = true;
+            if (IsHumidityModel())
+            {
+                rb1.Checked = true;
+            }
+            Application.AddMessageFilter(this);
+            Pic_NoMoving = true;
+            Pic_Load = true;
+            DrawChart();
+        }
+
+        private void FrmData_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            Application.RemoveMessageFilter(this);
+        }
+
+        private static bool IsHumidityModel()
+        {
+            return (Class1.Model == Language.LNG_RC4HA) || (Class1.Model == Language.LNG_RC4HC) || (Class1.Model == Language.LNG_RC4HD) || (Class1.Model == Language.LNG_RC4HE) || (Class1.Model == Language.LNG_EC4A) || (Class1.Model == Language.LNG_EC4C);
+        }
+
+        /// <summary>
+        /// Puts p_m_time in the middle of the records and sets x_invertal so that they span the plot
+        /// area, XScaleValue units on each side of the middle.
+        /// </summary>
+        private void FitTime()
+        {
+            if (records.Rows.Count == 0)
+            {
+                p_m_time = DateTime.Today;
+                x_invertal = 1;
+                return;
+            }
+            DateTime first = (DateTime)records.Rows[0]["time"];
+            DateTime last = (DateTime)records.Rows[records.Rows.Count - 1]["time"];
+            int half = (int)Math.Ceiling((last - first).TotalSeconds / 2);
+            if (half <= 0)
+            {
+                half = Math.Max(Class1.Interval, 1);
+            }
+            p_m_time = first.AddSeconds(half);
+            x_invertal = half / XScaleValue;
+        }
+
+        /// <summary>
+        /// Finds the extremes of the valid readings, temperature in the shown unit, and sets p_m_Y and
+        /// y_invertal so that the shown quantities fill the plot area.
+        /// </summary>
+        private void FitY()
+        {
+            maxTemp = float.MinValue;
+            minTemp = float.MaxValue;
+            maxHum = float.MinValue;
+            minHum = float.MaxValue;
+            foreach (DataRow row in records.Rows)
+            {
+                float t = (float)row["temp"];
+                if (t <= Class1.maxT & t >= Class1.minT)
+                {
+                    maxTemp = Math.Max(maxTemp, Class1.CtoF(t, Class1.TemUnit));
+                    minTemp = Math.Min(minTemp, Class1.CtoF(t, Class1.TemUnit));
+                }
+                if (row["hum"] != DBNull.Value && (float)row["hum"] <= Class1.maxH & (float)row["hum"] >= Class1.minH)
+                {
+                    maxHum = Math.Max(maxHum, (float)row["hum"]);
+                    minHum = Math.Min(minHum, (float)row["hum"]);
+                }
+            }
+            float max = rb3.Checked ? maxHum : rb1.Checked ? Math.Max(maxTemp, maxHum) : maxTemp;
+            float min = rb3.Checked ? minHum : rb1.Checked ? Math.Min(minTemp, minHum) : minTemp;
+            if (max < min)
+            {
+                max = 0;
+                min = 0;
+            }
+            // Equal values get a span of 1, so that y_invertal stays above 0.
+            p_m_Y = (max + min) / 2;
+            y_invertal = Math.Max(max - min, 1) / 80.0f;
+        }
+
+        /// <summary>
+        /// Draws the frame and the curves onto new bitmaps the size of the picture, then the plot area
+        /// of bmp_Frame onto bmp_Curve, and bmp_Curve onto the picture.
+        /// </summary>
+        private void DrawChart()
+        {
+            if (!Pic_Load | picCurve1.Width < 10 | picCurve1.Height < 10)
+            {
+                return;
+            }
+            bmp_Curve = new Bitmap(picCurve1.Width, picCurve1.Height);
+            bmp_Frame = new Bitmap(picCurve1.Width, picCurve1.Height);
+            graph_bmp_Curve = Graphics.FromImage(bmp_Curve);
+            graph_bmp_Frame = Graphics.FromImage(bmp_Frame);
+            graph_bmp_Curve.Clear(Color.White);
+            drawFrame(dataGridView1, picCurve1, this.Font);
+            drawCurve(dataGridView1, picCurve1);
+            Rectangle plot = Rectangle.FromLTRB((int)(picCurve1.Width * 0.1), (int)(picCurve1.Height * 0.1), (int)(picCurve1.Width * 0.9), (int)(picCurve1.Height * 0.9));
+            graph_bmp_Curve.DrawImage(bmp_Frame, plot, plot, GraphicsUnit.Pixel);
+            graph_bmp_Frame.Dispose();
+            bmp_Frame.Dispose();
+            Image old = picCurve1.Image;
+            picCurve1.Image = bmp_Curve;
+            if (old != null)
+            {
+                old.Dispose();
+            }
+            graph_pic = picCurve1.CreateGraphics();
+            graph_pic.DrawImage(bmp_Curve, 0, 0);
+        }
+
+        /// <summary>
+        /// Draws the upper and lower alarm limit lines across the plot area, each with its value, when
+        /// it lies between min and max, the range that the plot area shows.
+        /// </summary>
+        public void drawLmitLine(float up, float down, float max, float min, float yvol, PictureBox pic, Font myfont)
+        {
+            float[] limits = { up, down };
+            Pen[] pens = { pen_cir_UplimitT, pen_cir_DownlimitT };
+            for (int k = 0; k < 2; k++)
+            {
+                if (limits[k] <= max & limits[k] >= min)
+                {
+                    int y = (int)((50.0 + (p_m_Y - limits[k]) / y_invertal) * bmp_Curve.Height / 100.0);
+                    graph_bmp_Curve.DrawLine(pens[k], (int)(pic.Width * 0.1), y, (int)(pic.Width * 0.9), y);
+                    graph_bmp_Curve.DrawString(limits[k].ToString("0.0"), myfont, pens[k].Brush, (int)(pic.Width * 0.9) + 3, y - 6);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Shows the record nearest to the time under the cursor's x.
+        /// </summary>
+        public void immediateData(int x)
+        {
+            if (dataGridView1.RowCount == 0)
+            {
+                return;
+            }
+            DateTime t = p_m_time.AddSeconds(((double)x * XWidth / picCurve1.Width - XWidth / 2.0) * x_invertal);
+            int nearest = 0;
+            for (int i = 1; i < dataGridView1.RowCount; i++)
+            {
+                if (Math.Abs(((DateTime)dataGridView1.Rows[i].Cells["time"].Value - t).TotalSeconds) < Math.Abs(((DateTime)dataGridView1.Rows[nearest].Cells["time"].Value - t).TotalSeconds))
+                {
+                    nearest = i;
+                }
+            }
+            DataGridViewCellCollection cells = dataGridView1.Rows[nearest].Cells;
+            string text = ((DateTime)cells["time"].Value).ToString(Class1.datetype + " " + Class1.timetype) + "   "
+                + Language.LNG_Temperature + ": " + Class1.CtoF((float)cells["temp"].Value, Class1.TemUnit).ToString("0.0") + Class1.TemUnit;
+            if (IsHumidityModel())
+            {
+                text += "   " + Language.LNG_Humidity + ": " + ((float)cells["hum"].Value).ToString("0.0") + "%RH";
+            }
+            lblValue.Text = text;
+        }
+
+        /// <summary>
+        /// The mouse wheel over the chart zooms its time axis about the middle.
+        /// </summary>
+        public bool PreFilterMessage(ref Message m)
+        {
+            const int WM_MOUSEWHEEL = 0x020A;
+            if (m.Msg == WM_MOUSEWHEEL && Pic_Load && picCurve1.ClientRectangle.Contains(picCurve1.PointToClient(Cursor.Position)))
+            {
+                if ((short)((long)m.WParam >> 16) > 0)
+                {
+                    x_invertal = x_invertal / 1.25f;
+                }
+                else
+                {
+                    x_invertal = x_invertal * 1.25f;
+                }
+                DrawChart();
+                return true;
+            }
+            return false;
+        }
+
+        private void picCurve1_MouseDown(object sender, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Left)
+            {
+                drag_x = e.X;
+                Pic_NoMoving = false;
+            }
+        }
+
+        private void picCurve1_MouseUp(object sender, MouseEventArgs e)
+        {
+            Pic_NoMoving = true;
+        }
+
+        /// <summary>
+        /// Dragging with the left button scrolls the chart along time; moving right shows earlier times.
+        /// </summary>
+        private void picCurve1_Drag(object sender, MouseEventArgs e)
+        {
+            if (Pic_Load & !Pic_NoMoving & e.Button == MouseButtons.Left & e.X != drag_x)
+            {
+                p_m_time = p_m_time.AddSeconds(-(e.X - drag_x) * XWidth / picCurve1.Width * x_invertal);
+                drag_x = e.X;
+                DrawChart();
+            }
+        }
+
+        private void picCurve1_SizeChanged(object sender, EventArgs e)
+        {
+            DrawChart();
+        }
+
+        private void rb_CheckedChanged(object sender, EventArgs e)
+        {
+            if (((RadioButton)sender).Checked)
+            {
+                FitY();
+                DrawChart();
+            }
+        }
+
+        /// <summary>
+        /// The records hold °C; the grid shows the temperature in the logger's unit.
+        /// </summary>
+        private void dataGridView1_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (dataGridView1.Columns[e.ColumnIndex].Name == "temp" && e.Value is float)
+            {
+                e.Value = Class1.CtoF((float)e.Value, Class1.TemUnit).ToString("0.0");
+                e.FormattingApplied = true;
             }
         }
 
