@@ -130,7 +130,7 @@ namespace RC_4H
             // 
             this.chkClock.AutoSize = true;
             this.chkClock.Font = new System.Drawing.Font("宋体", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.chkClock.Location = new System.Drawing.Point(172, 247);
+            this.chkClock.Location = new System.Drawing.Point(172, 340);
             this.chkClock.MaximumSize = new System.Drawing.Size(200, 0);
             this.chkClock.Name = "chkClock";
             this.chkClock.Size = new System.Drawing.Size(110, 18);
@@ -143,7 +143,7 @@ namespace RC_4H
             // 
             this.chkUpload.AutoSize = true;
             this.chkUpload.Font = new System.Drawing.Font("宋体", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.chkUpload.Location = new System.Drawing.Point(172, 139);
+            this.chkUpload.Location = new System.Drawing.Point(172, 300);
             this.chkUpload.Name = "chkUpload";
             this.chkUpload.Size = new System.Drawing.Size(82, 18);
             this.chkUpload.TabIndex = 55;
@@ -165,12 +165,12 @@ namespace RC_4H
             // 
             this.GroupBox4.Controls.Add(this.grpTime);
             this.GroupBox4.Controls.Add(this.grpDate);
-            this.GroupBox4.Location = new System.Drawing.Point(385, 352);
+            this.GroupBox4.Location = new System.Drawing.Point(90, 20);
             this.GroupBox4.Name = "GroupBox4";
-            this.GroupBox4.Size = new System.Drawing.Size(81, 62);
+            this.GroupBox4.Size = new System.Drawing.Size(310, 258);
             this.GroupBox4.TabIndex = 53;
             this.GroupBox4.TabStop = false;
-            this.GroupBox4.Visible = false;
+            this.GroupBox4.Visible = true;
             // 
             // grpTime
             // 
@@ -742,6 +742,20 @@ namespace RC_4H
                 else
                 {
                     MessageBox.Show(Language.LNG_Synchronous);
+                    return;
+                }
+                //日期和时间格式
+                string dateV = rbtnDDefine.Checked ? txtDDdfine.Text.Trim() : "yyyy-MM-dd";
+                string timeV = rbtnTDefine.Checked ? txtTDefine.Text.Trim() : "HH:mm:ss";
+                strSQL = "UPDATE CS SET DateType=@p0, TimeType=@p1 where num=@p2";
+                if (Class1.UpDateCS(strSQL, dateV, timeV, 1))
+                {
+                    Class1.datetype = dateV;
+                    Class1.timetype = timeV;
+                }
+                else
+                {
+                    MessageBox.Show(Language.LNG_SaveError);
                     return;
                 }
                 MessageBox.Show(Language.LNG_SaveSuccess);
