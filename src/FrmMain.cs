@@ -124,6 +124,7 @@ namespace RC_4H
         private void OpenParameter(string work)
         {
             Class1.nowWork = work;
+            Comm.ReadLogger();
             FrmParameter frm = new FrmParameter();
             frm.eSetID += new FrmParameter.dSetID(Comm.WriteID);
             frm.eSetUser += new FrmParameter.dSetUser(Comm.WriteUser);
@@ -162,6 +163,7 @@ namespace RC_4H
 
         private void btnData_Click(object sender, EventArgs e)
         {
+            Comm.ReadLogger();
             new FrmData(Comm.ReadData()).Show();
         }
 
