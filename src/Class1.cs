@@ -32,6 +32,12 @@ namespace RC_4H
         public static string nowWork = "";
         public static bool closeFrmP = false;
         public static System.Globalization.CultureInfo cultureInfoUS = new System.Globalization.CultureInfo("en-US");
+
+        /// <summary>True for the models that record humidity as well as temperature.</summary>
+        public static bool IsHumidityModel()
+        {
+            return Model == Language.LNG_RC4HA || Model == Language.LNG_RC4HC || Model == Language.LNG_RC4HD || Model == Language.LNG_RC4HE || Model == Language.LNG_EC4A || Model == Language.LNG_EC4C;
+        }
         #endregion
 
         #region 设置

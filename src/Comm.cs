@@ -76,7 +76,7 @@ namespace RC_4H
             for (int i = 0; rec != null && i < count; i++)
             {
                 object hum = DBNull.Value;
-                if (IsHumidityModel())
+                if (Class1.IsHumidityModel())
                 {
                     hum = (short)(rec[i * 4 + 2] << 8 | rec[i * 4 + 3]) / 10f;
                 }
@@ -153,11 +153,6 @@ namespace RC_4H
                 b[i] = i < t.Length ? t[i] : (byte)' ';
             }
             return b;
-        }
-
-        private static bool IsHumidityModel()
-        {
-            return Class1.Model == Language.LNG_RC4HA || Class1.Model == Language.LNG_RC4HC || Class1.Model == Language.LNG_RC4HD || Class1.Model == Language.LNG_RC4HE || Class1.Model == Language.LNG_EC4A || Class1.Model == Language.LNG_EC4C;
         }
     }
 }

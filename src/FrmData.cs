@@ -586,8 +586,8 @@ namespace RC_4H
             rb1.Text = Language.LNG_Both;
             rb2.Text = Language.LNG_Temperature;
             rb3.Text = Language.LNG_Humidity;
-            rb1.Enabled = IsHumidityModel();
-            rb3.Enabled = IsHumidityModel();
+            rb1.Enabled = Class1.IsHumidityModel();
+            rb3.Enabled = Class1.IsHumidityModel();
             dataGridView1.DataSource = records;
             dataGridView1.Columns["time"].HeaderText = Language.LNG_Time;
             dataGridView1.Columns["time"].DefaultCellStyle.Format = Class1.datetype + " " + Class1.timetype;
@@ -597,7 +597,7 @@ namespace RC_4H
             dataGridView1.Columns["hum"].HeaderText = Language.LNG_Humidity + "%RH";
             dataGridView1.Columns["hum"].Width = 80;
             dataGridView1.Columns["hum"].DefaultCellStyle.Format = "0.0";
-            dataGridView1.Columns["hum"].Visible = IsHumidityModel();
+            dataGridView1.Columns["hum"].Visible = Class1.IsHumidityModel();
             pen_cir_NormalT = new Pen(Color.Green, 2);
             pen_cir_NormalH = new Pen(Color.Blue, 2);
             pen_cir_UplimitT = new Pen(Color.Red, 2);
@@ -611,7 +611,7 @@ namespace RC_4H
             // Checking a button fits the Y axis through rb_CheckedChanged.
             FitTime();
             rb2.Checked = true;
-            if (IsHumidityModel())
+            if (Class1.IsHumidityModel())
             {
                 rb1.Checked = true;
             }
@@ -624,11 +624,6 @@ namespace RC_4H
         private void FrmData_FormClosed(object sender, FormClosedEventArgs e)
         {
             Application.RemoveMessageFilter(this);
-        }
-
-        private static bool IsHumidityModel()
-        {
-            return (Class1.Model == Language.LNG_RC4HA) || (Class1.Model == Language.LNG_RC4HC) || (Class1.Model == Language.LNG_RC4HD) || (Class1.Model == Language.LNG_RC4HE) || (Class1.Model == Language.LNG_EC4A) || (Class1.Model == Language.LNG_EC4C);
         }
 
         /// <summary>
@@ -761,7 +756,7 @@ namespace RC_4H
             DataGridViewCellCollection cells = dataGridView1.Rows[nearest].Cells;
             string text = ((DateTime)cells["time"].Value).ToString(Class1.datetype + " " + Class1.timetype) + "   "
                 + Language.LNG_Temperature + ": " + Class1.CtoF((float)cells["temp"].Value, Class1.TemUnit).ToString("0.0") + Class1.TemUnit;
-            if (IsHumidityModel())
+            if (Class1.IsHumidityModel())
             {
                 text += "   " + Language.LNG_Humidity + ": " + ((float)cells["hum"].Value).ToString("0.0") + "%RH";
             }
