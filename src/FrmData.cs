@@ -695,6 +695,11 @@ namespace RC_4H
             {
                 return;
             }
+            if (graph_pic != null)
+            {
+                graph_pic.Dispose();
+                graph_bmp_Curve.Dispose();
+            }
             bmp_Curve = new Bitmap(picCurve1.Width, picCurve1.Height);
             bmp_Frame = new Bitmap(picCurve1.Width, picCurve1.Height);
             graph_bmp_Curve = Graphics.FromImage(bmp_Curve);
