@@ -60,7 +60,7 @@ namespace System.Data.SqlServerCe
         }
     }
 
-    public class SqlCeCommand : IDisposable
+    public class SqlCeCommand
     {
         private SqliteCommand command;
 
@@ -80,11 +80,6 @@ namespace System.Data.SqlServerCe
         public SqlCeDataReader ExecuteReader()
         {
             return new SqlCeDataReader(command.ExecuteReader());
-        }
-
-        public void Dispose()
-        {
-            command.Dispose();
         }
     }
 
