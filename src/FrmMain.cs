@@ -132,6 +132,8 @@ namespace RC_4H
             frm.eConn += new FrmParameter.dConn(Reconnect);
             frm.ePar += new FrmParameter.dPar(SetParameter);
             frm.ShowDialog(this);
+            // A closed form's timer2 would go on taking Class1.closeFrmP from the next one.
+            frm.Dispose();
             Class1.nowWork = "";
         }
 

@@ -143,6 +143,8 @@ public class LoggerTests : UiTest
     {
         FrmMain main = Start();
         bool closed = false;
+        // A window opened and closed before must not keep the open one from closing.
+        Open(main, "btnParameterInformation", f => { });
         Open(main, "btnParameterInformation", f =>
         {
             File.Move(Logger, Logger + ".away");
