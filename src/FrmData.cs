@@ -769,12 +769,14 @@ namespace RC_4H
         }
 
         /// <summary>
-        /// The mouse wheel over the chart zooms its time axis about the middle.
+        /// The mouse wheel over the chart zooms its time axis about the middle, when the wheel is sent to
+        /// this window: every window's filter sees it.
         /// </summary>
         public bool PreFilterMessage(ref Message m)
         {
             const int WM_MOUSEWHEEL = 0x020A;
-            if (m.Msg == WM_MOUSEWHEEL && Pic_Load && picCurve1.ClientRectangle.Contains(picCurve1.PointToClient(Cursor.Position)))
+            if (m.Msg == WM_MOUSEWHEEL && Pic_Load && Control.FromHandle(m.HWnd)?.FindForm() == this
+                && picCurve1.ClientRectangle.Contains(picCurve1.PointToClient(Cursor.Position)))
             {
                 if ((short)((long)m.WParam >> 16) > 0)
                 {

@@ -91,15 +91,21 @@ public class DataTests : UiTest
     }
 
     [Fact]
-    public void WheelZoomsAndDragScrollsTheTimeAxis()
+    public void WheelZoomsTheFrontWindowAndDragScrollsTheTimeAxis()
     {
-        FrmData data = OpenData();
+        FrmData back = OpenData();
+        Ui.Get<Button>(Application.OpenForms.OfType<FrmMain>().Single(), "btnData").PerformClick();
+        FrmData data = Application.OpenForms.OfType<FrmData>().Last();
+        Application.DoEvents();
         PictureBox pic = Ui.Get<PictureBox>(data, "picCurve1");
         float before = Ui.Get<float>(data, "x_invertal");
         Cursor.Position = pic.PointToScreen(new Point(pic.Width / 2, pic.Height / 2));
+        // Both windows lie over each other and every filter sees the wheel, the first window's first:
+        // only the window that the wheel is sent to zooms.
         Message wheel = Message.Create(pic.Handle, 0x020A, (IntPtr)(120 << 16), IntPtr.Zero);
-        Assert.True(data.PreFilterMessage(ref wheel));
+        Assert.True(Application.FilterMessage(ref wheel));
         Assert.Equal(before / 1.25f, Ui.Get<float>(data, "x_invertal"), 4);
+        Assert.Equal(before, Ui.Get<float>(back, "x_invertal"));
         Message other = Message.Create(pic.Handle, 0x0200, IntPtr.Zero, IntPtr.Zero);
         Assert.False(data.PreFilterMessage(ref other));
 
