@@ -593,7 +593,7 @@ namespace RC_4H
             dataGridView1.Columns["time"].DefaultCellStyle.Format = Class1.datetype + " " + Class1.timetype;
             dataGridView1.Columns["time"].Width = 150;
             dataGridView1.Columns["temp"].HeaderText = Language.LNG_Temperature + Class1.TemUnit;
-            dataGridView1.Columns["temp"].Width = 80;
+            dataGridView1.Columns["temp"].Width = 100;
             dataGridView1.Columns["hum"].HeaderText = Language.LNG_Humidity + "%RH";
             dataGridView1.Columns["hum"].Width = 80;
             dataGridView1.Columns["hum"].DefaultCellStyle.Format = "0.0";
