@@ -694,6 +694,7 @@ namespace RC_4H
             this.txtUser.Click += new System.EventHandler(this.txtUser_Click);
             this.txtUser.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtUser_KeyPress);
             this.txtUser.Leave += new System.EventHandler(this.txtUser_Leave);
+            this.txtUser.TextChanged += new System.EventHandler(this.txtUser_TextChanged_1);
             // 
             // Label21
             // 
@@ -1111,6 +1112,7 @@ namespace RC_4H
             this.txtAddress.Name = "txtAddress";
             this.txtAddress.Size = new System.Drawing.Size(120, 21);
             this.txtAddress.TabIndex = 34;
+            this.txtAddress.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.TextBox1_KeyPress);
             // 
             // Label1
             // 
@@ -1415,7 +1417,7 @@ namespace RC_4H
                 try
                 {
                     //启动或停止时间
-                    DateTime.TryParse(Convert.ToInt32(Comm.property[12]) * (256) + Convert.ToInt32(Comm.property[13]) + "-" + Comm.property[14] + "-" + Comm.property[15] + " " + Comm.property[16] + ":" + Comm.property[17] + ":" + Comm.property[18], Class1.cultureInfoUS, System.Globalization.DateTimeStyles.None, out restoredDate);
+                    restoredDate = DateTime.Parse(Convert.ToInt32(Comm.property[12]) * (256) + Convert.ToInt32(Comm.property[13]) + "-" + Comm.property[14] + "-" + Comm.property[15] + " " + Comm.property[16] + ":" + Comm.property[17] + ":" + Comm.property[18], Class1.cultureInfoUS, System.Globalization.DateTimeStyles.None);
                     //显示启动时间
                     this.TextBox6.Text = restoredDate.ToString(Class1.datetype + " " + Class1.timetype);
                 }
@@ -1507,7 +1509,7 @@ namespace RC_4H
                     // again.
                     if (Comm.SetClock)
                     {
-                        DateTime.TryParse(System.DateTime.Now.ToString(), Class1.cultureInfoUS, System.Globalization.DateTimeStyles.None, out dt);
+                        DateTime.TryParse(System.DateTime.Now.ToString(Class1.cultureInfoUS), Class1.cultureInfoUS, System.Globalization.DateTimeStyles.None, out dt);
                         Comm.SetClock = false;
                     }
                     else
@@ -1944,20 +1946,20 @@ namespace RC_4H
         private void btnSet_Click(object sender, EventArgs e)
         {
             #region 捕捉非法
-            if (txtAddress.Text == string.Empty || (Convert.ToSingle(txtAddress.Text) - 255) > 0)
+            if (!Int16.TryParse(txtAddress.Text, out short address) || address > 255)
             {
                 MessageBox.Show(Language.LNG_WrongStation);
                 txtAddress.Select();
                 txtAddress.SelectAll();
                 return;
             }
-            if (txtLimitUpT.Text == string.Empty)
+            if (!float.TryParse(txtLimitUpT.Text, out _))
             {
                 MessageBox.Show(Language.LNG_Temperature + Language.LNG_AlarmUpperLimit + Language.LNG_NotEmpty);
                 txtLimitUpT.Focus();
                 return;
             }
-            if (txtLimitDownT.Text == string.Empty)
+            if (!float.TryParse(txtLimitDownT.Text, out _))
             {
                 MessageBox.Show(Language.LNG_Temperature + Language.LNG_AlarmLowerLimit + Language.LNG_NotEmpty);
                 txtLimitDownT.Focus();
@@ -1994,6 +1996,18 @@ namespace RC_4H
             }
             if (Class1.Model == Language.LNG_RC4HA || Class1.Model == Language.LNG_RC4HC || Class1.Model == Language.LNG_RC4HD || Class1.Model == Language.LNG_RC4HE ||Class1.Model == Language.LNG_EC4A||Class1.Model == Language.LNG_EC4C)
             {
+                if (!float.TryParse(txtLimitUpH.Text, out _))
+                {
+                    MessageBox.Show(Language.LNG_Humidity + Language.LNG_AlarmUpperLimit + Language.LNG_NotEmpty);
+                    txtLimitUpH.Focus();
+                    return;
+                }
+                if (!float.TryParse(txtLimitDownH.Text, out _))
+                {
+                    MessageBox.Show(Language.LNG_Humidity + Language.LNG_AlarmLowerLimit + Language.LNG_NotEmpty);
+                    txtLimitDownH.Focus();
+                    return;
+                }
                 if (Convert.ToSingle(txtLimitUpH.Text) - Convert.ToSingle(txtLimitDownH.Text) <= 0)
                 {
                     MessageBox.Show(Language.LNG_Humidity + Language.LNG_LimitError);

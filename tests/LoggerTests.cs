@@ -110,7 +110,16 @@ public class LoggerTests : UiTest
             Ui.Get<TextBox>(f, "txtLimitUpH").Text = "101";
             Assert.Equal(new[] { Language.LNG_Humidity + Language.LNG_LimitMax + "100%RH" }, Save(f));
             Ui.Get<TextBox>(f, "txtLimitUpH").Text = "80";
-            Ui.Get<TextBox>(f, "txtAddress").Text = "";
+            Ui.Get<TextBox>(f, "txtLimitDownH").Text = "";
+            Assert.Equal(new[] { Language.LNG_Humidity + Language.LNG_AlarmLowerLimit + Language.LNG_NotEmpty }, Save(f));
+            Ui.Get<TextBox>(f, "txtLimitDownH").Text = "30";
+            Ui.Get<TextBox>(f, "txtLimitUpT").Text = "-";
+            Assert.Equal(new[] { Language.LNG_Temperature + Language.LNG_AlarmUpperLimit + Language.LNG_NotEmpty }, Save(f));
+            Ui.Get<TextBox>(f, "txtLimitUpT").Text = "30";
+            KeyPressEventArgs letter = new KeyPressEventArgs('a');
+            Ui.Call(Ui.Get<TextBox>(f, "txtAddress"), "OnKeyPress", letter);
+            Assert.True(letter.Handled);
+            Ui.Get<TextBox>(f, "txtAddress").Text = "1.5";
             Assert.Equal(new[] { Language.LNG_WrongStation }, Save(f));
         });
         Assert.Equal(before, File.ReadAllBytes(Logger));
