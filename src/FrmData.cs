@@ -281,7 +281,7 @@ namespace RC_4H
                                 if (Convert.ToSingle(dg.Rows[0].Cells["hum"].Value) > Class1.maxH | Convert.ToSingle(dg.Rows[0].Cells["hum"].Value) < Class1.minH)
                                 {
                                     spoint2.X = (int)((XWidth / 2.0F + ((float)Microsoft.VisualBasic.DateAndTime.DateDiff(Microsoft.VisualBasic.DateInterval.Second, p_m_time, (DateTime)dg.Rows[0].Cells["time"].Value, Microsoft.VisualBasic.FirstDayOfWeek.Sunday, Microsoft.VisualBasic.FirstWeekOfYear.Jan1)) / x_invertal) * bmp_Frame.Width / XWidth);
-                                    spoint2.Y = (int)((50.0 + (p_m_Y - minTemp) / y_invertal) * bmp_Frame.Height / 100.0);
+                                    spoint2.Y = (int)((50.0 + (p_m_Y - minHum) / y_invertal) * bmp_Frame.Height / 100.0);
                                 }
                                 else
                                 {
