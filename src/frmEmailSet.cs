@@ -762,6 +762,7 @@ namespace RC_4H
             }
             catch (System.Exception)
             {
+                MessageBox.Show(Language.LNG_SaveError);
             }
         }
         #endregion
