@@ -102,11 +102,11 @@ namespace RC_4H
         private float PRegulateT;
         private float PRegulateH;
 
-        dSetID h;   // SetID
-        dSetUser j;   // SetUser
-        dConn k;   // Conn
-        dClock l;   // Clock
-        dPar o;    // Par
+        dSetID setIDHandler;
+        dSetUser setUserHandler;
+        dConn connHandler;
+        dClock clockHandler;
+        dPar parHandler;
         private bool sUser;
         private bool SID;
         private DateTime restoredDate;
@@ -159,25 +159,23 @@ namespace RC_4H
             add
             {
                 dSetID cpTemp;
-                dSetID eTemp = h;
+                dSetID eTemp = setIDHandler;
                 do
                 {
                     cpTemp = eTemp;
-                    dSetID cpNew = null;
-                    cpNew = (dSetID)Delegate.Combine(cpTemp, value);
-                    eTemp = System.Threading.Interlocked.CompareExchange(ref h, cpNew, cpTemp);
+                    dSetID cpNew = (dSetID)Delegate.Combine(cpTemp, value);
+                    eTemp = System.Threading.Interlocked.CompareExchange(ref setIDHandler, cpNew, cpTemp);
                 } while (eTemp != cpTemp);
             }
             remove
             {
                 dSetID cpTemp;
-                dSetID eTemp = h;
+                dSetID eTemp = setIDHandler;
                 do
                 {
                     cpTemp = eTemp;
-                    dSetID cpNew = null;
-                    cpNew = (dSetID)Delegate.Remove(cpTemp, value);
-                    eTemp = System.Threading.Interlocked.CompareExchange(ref h, cpNew, cpTemp);
+                    dSetID cpNew = (dSetID)Delegate.Remove(cpTemp, value);
+                    eTemp = System.Threading.Interlocked.CompareExchange(ref setIDHandler, cpNew, cpTemp);
                 } while (eTemp != cpTemp);
             }
         }
@@ -189,25 +187,23 @@ namespace RC_4H
             add
             {
                 dSetUser cpTemp;
-                dSetUser eTemp = j;
+                dSetUser eTemp = setUserHandler;
                 do
                 {
                     cpTemp = eTemp;
-                    dSetUser cpNew = null;
-                    cpNew = (dSetUser)Delegate.Combine(cpTemp, value);
-                    eTemp = System.Threading.Interlocked.CompareExchange(ref j, cpNew, cpTemp);
+                    dSetUser cpNew = (dSetUser)Delegate.Combine(cpTemp, value);
+                    eTemp = System.Threading.Interlocked.CompareExchange(ref setUserHandler, cpNew, cpTemp);
                 } while (eTemp != cpTemp);
             }
             remove
             {
                 dSetUser cpTemp;
-                dSetUser eTemp = j;
+                dSetUser eTemp = setUserHandler;
                 do
                 {
                     cpTemp = eTemp;
-                    dSetUser cpNew = null;
-                    cpNew = (dSetUser)Delegate.Remove(cpTemp, value);
-                    eTemp = System.Threading.Interlocked.CompareExchange(ref j, cpNew, cpTemp);
+                    dSetUser cpNew = (dSetUser)Delegate.Remove(cpTemp, value);
+                    eTemp = System.Threading.Interlocked.CompareExchange(ref setUserHandler, cpNew, cpTemp);
                 } while (eTemp != cpTemp);
             }
         }
@@ -219,25 +215,23 @@ namespace RC_4H
             add
             {
                 dConn cpTemp;
-                dConn eTemp = k;
+                dConn eTemp = connHandler;
                 do
                 {
                     cpTemp = eTemp;
-                    dConn cpNew = null;
-                    cpNew = (dConn)Delegate.Combine(cpTemp, value);
-                    eTemp = System.Threading.Interlocked.CompareExchange(ref k, cpNew, cpTemp);
+                    dConn cpNew = (dConn)Delegate.Combine(cpTemp, value);
+                    eTemp = System.Threading.Interlocked.CompareExchange(ref connHandler, cpNew, cpTemp);
                 } while (eTemp != cpTemp);
             }
             remove
             {
                 dConn cpTemp;
-                dConn eTemp = k;
+                dConn eTemp = connHandler;
                 do
                 {
                     cpTemp = eTemp;
-                    dConn cpNew = null;
-                    cpNew = (dConn)Delegate.Remove(cpTemp, value);
-                    eTemp = System.Threading.Interlocked.CompareExchange(ref k, cpNew, cpTemp);
+                    dConn cpNew = (dConn)Delegate.Remove(cpTemp, value);
+                    eTemp = System.Threading.Interlocked.CompareExchange(ref connHandler, cpNew, cpTemp);
                 } while (eTemp != cpTemp);
             }
         }
@@ -249,25 +243,23 @@ namespace RC_4H
             add
             {
                 dClock cpTemp;
-                dClock eTemp = l;
+                dClock eTemp = clockHandler;
                 do
                 {
                     cpTemp = eTemp;
-                    dClock cpNew = null;
-                    cpNew = (dClock)Delegate.Combine(cpTemp, value);
-                    eTemp = System.Threading.Interlocked.CompareExchange(ref l, cpNew, cpTemp);
+                    dClock cpNew = (dClock)Delegate.Combine(cpTemp, value);
+                    eTemp = System.Threading.Interlocked.CompareExchange(ref clockHandler, cpNew, cpTemp);
                 } while (eTemp != cpTemp);
             }
             remove
             {
                 dClock cpTemp;
-                dClock eTemp = l;
+                dClock eTemp = clockHandler;
                 do
                 {
                     cpTemp = eTemp;
-                    dClock cpNew = null;
-                    cpNew = (dClock)Delegate.Remove(cpTemp, value);
-                    eTemp = System.Threading.Interlocked.CompareExchange(ref l, cpNew, cpTemp);
+                    dClock cpNew = (dClock)Delegate.Remove(cpTemp, value);
+                    eTemp = System.Threading.Interlocked.CompareExchange(ref clockHandler, cpNew, cpTemp);
                 } while (eTemp != cpTemp);
             }
         }
@@ -279,25 +271,23 @@ namespace RC_4H
             add
             {
                 dPar cpTemp;
-                dPar eTemp = o;
+                dPar eTemp = parHandler;
                 do
                 {
                     cpTemp = eTemp;
-                    dPar cpNew = null;
-                    cpNew = (dPar)Delegate.Combine(cpTemp, value);
-                    eTemp = System.Threading.Interlocked.CompareExchange(ref o, cpNew, cpTemp);
+                    dPar cpNew = (dPar)Delegate.Combine(cpTemp, value);
+                    eTemp = System.Threading.Interlocked.CompareExchange(ref parHandler, cpNew, cpTemp);
                 } while (eTemp != cpTemp);
             }
             remove
             {
                 dPar cpTemp;
-                dPar eTemp = o;
+                dPar eTemp = parHandler;
                 do
                 {
                     cpTemp = eTemp;
-                    dPar cpNew = null;
-                    cpNew = (dPar)Delegate.Remove(cpTemp, value);
-                    eTemp = System.Threading.Interlocked.CompareExchange(ref o, cpNew, cpTemp);
+                    dPar cpNew = (dPar)Delegate.Remove(cpTemp, value);
+                    eTemp = System.Threading.Interlocked.CompareExchange(ref parHandler, cpNew, cpTemp);
                 } while (eTemp != cpTemp);
             }
         }
@@ -1324,7 +1314,7 @@ namespace RC_4H
                 int intDT;
                 int iLastIndex;
                 DateTime dtStopAT;
-                double dtLastIndexddd;
+                double delaySeconds;
                 #region 非参数设置时的状态
                 // Outside parameter-set mode the form is read-only. Inputs are found by name
                 // prefix inside the group boxes, so renaming a control changes whether it is
@@ -1393,8 +1383,8 @@ namespace RC_4H
                     // Hours, minutes and seconds of the recording interval sit in property[5], [6]
                     // and [7]. They are parsed on a fixed date so that only the time of day
                     // carries the interval. For example, 0, 1 and 30 become 00:01:30.
-                    string ssss = "2000-01-01 " + Comm.property[5] + ":" + Comm.property[6] + ":" + Comm.property[7];
-                    DateTime.TryParse(ssss, Class1.cultureInfoUS,
+                    string intervalText = "2000-01-01 " + Comm.property[5] + ":" + Comm.property[6] + ":" + Comm.property[7];
+                    DateTime.TryParse(intervalText, Class1.cultureInfoUS,
                         System.Globalization.DateTimeStyles.None, out restoredDate);
                     this.dtpInterval.Value = restoredDate;
                     //计算数值
@@ -1475,18 +1465,18 @@ namespace RC_4H
                         // property[30].
                         iLastIndex = Comm.property[29] * 256 + Comm.property[30];
                         //计算停止时间
-                        dtStopAT = Comm.StartTime.AddSeconds((double)(Class1.Interval * (iLastIndex - 1)));
+                        dtStopAT = Comm.StartTime.AddSeconds(Class1.Interval * (iLastIndex - 1));
                         this.TextBox14.Text = Comm.StartTime.AddSeconds(((Class1.RecordingCapacity - 1) * Class1.Interval)).ToString(Class1.datetype + " " + Class1.timetype);
                         this.TextBox15.Text = dtStopAT.ToString(Class1.datetype + " " + Class1.timetype);
                         break;
                     case 3:
                         // The delay is shown in hours, so it is converted to seconds and added to
                         // the expected stop time.
-                        dtLastIndexddd = (double)this.dtpDelay.Value * 60 * 60;
+                        delaySeconds = (double)this.dtpDelay.Value * 60 * 60;
                         this.TextBox7.Text = Language.LNG_DelayStart;//延迟启动
 
                         this.TextBox8.Text = Comm.StartTime.ToString(Class1.datetype + " " + Class1.timetype);
-                        this.TextBox14.Text = Comm.StartTime.AddSeconds((Class1.RecordingCapacity - 1) * intDT + (dtLastIndexddd)).ToString(Class1.datetype + " " + Class1.timetype);
+                        this.TextBox14.Text = Comm.StartTime.AddSeconds((Class1.RecordingCapacity - 1) * intDT + (delaySeconds)).ToString(Class1.datetype + " " + Class1.timetype);
                         TextBox15.Text = Language.LNG_NotStopped;//未停止
                         break;
                 }
@@ -1721,13 +1711,13 @@ namespace RC_4H
                     }
                     else
                     {
-                        if ((decimal)Math.Round((Single)RegulateT, 1) > 5)
+                        if ((decimal)Math.Round(RegulateT, 1) > 5)
                         {
                             Num_RegulateT.Value = 0;
                         }
                         else
                         {
-                            Num_RegulateT.Value = (decimal)Math.Round((Single)RegulateT, 1);
+                            Num_RegulateT.Value = (decimal)Math.Round(RegulateT, 1);
                         }
                     }
                 }
@@ -1784,12 +1774,8 @@ namespace RC_4H
                     dtpInterval.Value = restoredDate;
                 }
             }
-            long recordInterval = 0;
             //记录时间间隔
-            DateTime d1 = dtpInterval.Value;
-            DateTime d2 = dtpInterval.Value;
-            DateTime d3 = dtpInterval.Value;
-            recordInterval = d1.Hour * 3600 + d2.Minute * 60 + d3.Second;
+            long recordInterval = dtpInterval.Value.Hour * 3600 + dtpInterval.Value.Minute * 60 + dtpInterval.Value.Second;
             // The total recording time is the interval times the capacity. For example, 10 s *
             // 16000 = 160000 s, which shows as 1 day 20 h 26 min 40 s.
             recordInterval *= Class1.RecordingCapacity;
@@ -1844,12 +1830,12 @@ namespace RC_4H
                 this.btnSet.Enabled = false;
                 this.btnClock.Enabled = false;
                 this.btnUser.Enabled = false;
-                this.h(txtID.Text.Trim());
+                this.setIDHandler(txtID.Text.Trim());
                 if (Comm.IsId)
                 {
                     // After a successful write, the connection is renewed and the form re-read so
                     // that it shows the device's new state.
-                    k();
+                    connHandler();
                     RefreshFrm();
                 }
                 this.btnId.Enabled = true;
@@ -1879,10 +1865,10 @@ namespace RC_4H
                 this.btnSet.Enabled = false;
                 this.btnClock.Enabled = false;
                 this.btnUser.Enabled = false;
-                this.j(txtUser.Text.Trim());
+                this.setUserHandler(txtUser.Text.Trim());
                 if (Comm.IsUser)
                 {
-                    k();
+                    connHandler();
                     RefreshFrm();
                 }
                 this.btnId.Enabled = true;
@@ -1912,10 +1898,10 @@ namespace RC_4H
                 this.btnSet.Enabled = false;
                 this.btnClock.Enabled = false;
                 this.btnUser.Enabled = false;
-                this.l();
+                this.clockHandler();
                 if (Comm.IsClock)
                 {
-                    k();
+                    connHandler();
                     RefreshFrm();
                 }
                 this.btnId.Enabled = true;
@@ -2035,7 +2021,7 @@ namespace RC_4H
             this.PDelay = delaytime(Convert.ToString(this.dtpDelay.Value));
             this.PAddress = Convert.ToInt16(txtAddress.Text);
             #region 初始化
-            PLimitUpT = Class1.FtoC((float)(Convert.ToSingle(txtLimitUpT.Text.Trim())), cboUnit.Text);
+            PLimitUpT = Class1.FtoC(Convert.ToSingle(txtLimitUpT.Text.Trim()), cboUnit.Text);
             PlimitDownT = Class1.FtoC(Convert.ToSingle(txtLimitDownT.Text.Trim()), cboUnit.Text);
             // A converted limit of 666 ends the save without writing anything.
             if (PLimitUpT == 666 | PlimitDownT == 666) return;
@@ -2106,7 +2092,7 @@ namespace RC_4H
                 this.btnId.Enabled = false;
                 this.btnSet.Enabled = false;
                 this.btnUser.Enabled = false;
-                o(PInterval, PLimitUpT, PlimitDownT, PDelay, PAddress, PStop, PAlarm, PVoice, PUnit, PRegulateT, PLimitUpH, PlimitDownH, PRegulateH);
+                parHandler(PInterval, PLimitUpT, PlimitDownT, PDelay, PAddress, PStop, PAlarm, PVoice, PUnit, PRegulateT, PLimitUpH, PlimitDownH, PRegulateH);
                 RefreshFrm();
                 this.btnId.Enabled = true;
                 this.btnSet.Enabled = true;
@@ -2124,24 +2110,24 @@ namespace RC_4H
             // The delay is packed as hex digits, whole hours then 0 or 1 for a half hour. For
             // example, "2.5" gives "21", which is 0x21 = 33; "3.0" gives 0x30 = 48; "0" gives 0.
             // Only one whole-hour digit is read, which fits the control maximum of 6.
-            string vv = v.Substring(0, 1);
-            string vvv;
+            string hourDigit = v.Substring(0, 1);
+            string halfHourDigit;
             if (v.Length > 2)
             {
                 if (v.Substring(2, 1) == "0")
                 {
-                    vvv = "0";
+                    halfHourDigit = "0";
                 }
                 else
                 {
-                    vvv = "1";
+                    halfHourDigit = "1";
                 }
             }
             else
             {
-                vvv = "0";
+                halfHourDigit = "0";
             }
-            return Convert.ToInt32(vv + vvv, 16); 
+            return Convert.ToInt32(hourDigit + halfHourDigit, 16); 
             #endregion
         }
 
