@@ -84,22 +84,22 @@ namespace RC_4H
                     if (i <= p_m_Y + 40 * y_invertal)
                     {
                         graph_bmp_Curve.DrawLine(pen_xuxian,
-                            (int)(picCurve.Width * 0.1), (int)y, (int)(picCurve.Width * 0.9), (int)y);
+                            (int)(picCurve.Width * 0.1), y, (int)(picCurve.Width * 0.9), y);
                         graph_bmp_Curve.DrawLine(Pens.Black,
-                            (int)(picCurve.Width * 0.1), (int)y, (int)(picCurve.Width * 0.095), (int)y);
+                            (int)(picCurve.Width * 0.1), y, (int)(picCurve.Width * 0.095), y);
                     }
                     // The labels are drawn right-to-left, so a negative value is written as its
                     // absolute value with "-" appended. In that direction the minus sign shows on
                     // the left.
                     if (i >= 0)
                     {
-                        graph_bmp_Curve.DrawString(i.ToString("0.0"), myfont, blackpen.Brush, (int)(picCurve.Width * 0.09), (int)(y - 5), sf_r);
+                        graph_bmp_Curve.DrawString(i.ToString("0.0"), myfont, blackpen.Brush, (int)(picCurve.Width * 0.09), y - 5, sf_r);
                     }
                     else
                     {
                         itemp = Math.Abs(i);
                         tt = itemp.ToString("0.0") + "-";
-                        graph_bmp_Curve.DrawString(tt, myfont, blackpen.Brush, (int)(picCurve.Width * 0.09), (int)(y - 5), sf_r);
+                        graph_bmp_Curve.DrawString(tt, myfont, blackpen.Brush, (int)(picCurve.Width * 0.09), y - 5, sf_r);
                     }
                 }
                 i = i + yvol;
@@ -207,9 +207,9 @@ namespace RC_4H
                             graph_bmp_Curve.DrawLine(Pens.Black, curx2, (int)(picCurve.Height * 0.9) + 5,
                                curx2, (int)(picCurve.Height * 0.905) + 5);
                             graph_bmp_Curve.DrawString(Convert.ToDateTime(dg.Rows[j].Cells["time"].Value).ToString(Class1.datetype), myfont, blackpen.Brush,
-                                (int)(curx2 + 0.027 * picCurve.Width), (int)(int)(picCurve.Height * 0.915) + 5, sf_r);
+                                (int)(curx2 + 0.027 * picCurve.Width), (int)(picCurve.Height * 0.915) + 5, sf_r);
                             graph_bmp_Curve.DrawString(Convert.ToDateTime(dg.Rows[j].Cells["time"].Value).ToString(Class1.timetype), myfont, blackpen.Brush,
-                                (int)(curx2 + 0.027 * picCurve.Width), (int)(int)(picCurve.Height * 0.94) + 5, sf_r);
+                                (int)(curx2 + 0.027 * picCurve.Width), (int)(picCurve.Height * 0.94) + 5, sf_r);
                         }
                     }
                 }
@@ -306,7 +306,7 @@ namespace RC_4H
             }
             catch (Exception ex)
             {
-                spoint.X = (int)(bmp_Frame.Width / 10);
+                spoint.X = bmp_Frame.Width / 10;
                 spoint.Y = (int)(0.9 * bmp_Frame.Height);
                 spoint2.X = spoint.X;
                 spoint2.Y = spoint.Y;
