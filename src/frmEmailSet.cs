@@ -159,7 +159,7 @@ namespace RC_4H
             this.btnSave.TabIndex = 54;
             this.btnSave.Text = "Save";
             this.btnSave.UseVisualStyleBackColor = true;
-            this.btnSave.Click += new System.EventHandler(this.button1_Click);
+            this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
             // 
             // GroupBox4
             // 
@@ -694,13 +694,13 @@ namespace RC_4H
         }
         #endregion
 
-        #region frmEmailSet.button1_Click
+        #region frmEmailSet.btnSave_Click
         /// <summary>
-        /// button1_Click
+        /// btnSave_Click
         /// </summary>
         /// <param name="sender">sender</param>
         /// <param name="e">e</param>
-        private void button1_Click(object sender, EventArgs e)
+        private void btnSave_Click(object sender, EventArgs e)
         {
             try
             {
@@ -1186,8 +1186,8 @@ namespace RC_4H
             Class1.EmailParameter ep = new Class1.EmailParameter();
             ep.smtp = txtSmtp.Text.Trim();
             ep.port = txtPort.Text.Trim();
-            ep.sende = txtEmail.Text.Trim(); ;
-            ep.pwd = txtPassword.Text.Trim(); ;
+            ep.sende = txtEmail.Text.Trim();
+            ep.pwd = txtPassword.Text.Trim();
             Class1.sendEmail(ep, Class1.EAlist, true);
         }
         #endregion
